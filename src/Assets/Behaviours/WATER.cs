@@ -1,7 +1,7 @@
 using Behave.Runtime;
 
 //<content name="BehaviourLibraryWater">
-public class BLBehaviourLibraryWater
+public partial class BLBehaviourLibraryWater
 {
 	public enum ActionType
 	{

@@ -332,7 +332,7 @@ public partial class BLBehaviourLibraryWater
 			}
 			
 			PropertyInfo ppt;
-			ppt = targetType.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), Type.EmptyTypes, null);
+			ppt = targetType.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			bool isAtfProperty = false, isArfProperty = false;
 			if (ppt != null) {
 				if (at == null) {
@@ -349,25 +349,25 @@ public partial class BLBehaviourLibraryWater
 
 			if (ai != null) {
 				if (fullInitInvoke)
-					SetInitForward((Int32) ActionTypes.StopAction, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
+					SetInitForward((Int32) ActionTypes.Stop, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
 				else
-					SetInitForward((Int32) ActionTypes.StopAction, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
+					SetInitForward((Int32) ActionTypes.Stop, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
 			}
 			if (at != null) {
 				if (isAtfProperty)
-					SetTickForward((Int32) ActionTypes.StopAction, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
+					SetTickForward((Int32) ActionTypes.Stop, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
 				else if (fullTickInvoke)
-					SetTickForward((Int32) ActionTypes.StopAction, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
+					SetTickForward((Int32) ActionTypes.Stop, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
 				else
-					SetTickForward((Int32) ActionTypes.StopAction, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
+					SetTickForward((Int32) ActionTypes.Stop, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
 			} 
 			if (ar != null) {
 				if (isArfProperty)
-					SetResetForward((Int32) ActionTypes.StopAction, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
+					SetResetForward((Int32) ActionTypes.Stop, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
 				else if (fullResetInvoke)
-					SetResetForward((Int32) ActionTypes.StopAction, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
+					SetResetForward((Int32) ActionTypes.Stop, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
 				else
-					SetResetForward((Int32) ActionTypes.StopAction, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
+					SetResetForward((Int32) ActionTypes.Stop, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
 			}
 			
 			// ^AIF
@@ -408,7 +408,7 @@ public partial class BLBehaviourLibraryWater
 				fullResetInvoke = ar != null;
 			}
 			
-			ppt = targetType.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), Type.EmptyTypes, null);
+			ppt = targetType.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			isAtfProperty = false; isArfProperty = false;
 			if (ppt != null) {
 				if (at == null) {
@@ -484,7 +484,7 @@ public partial class BLBehaviourLibraryWater
 				fullResetInvoke = ar != null;
 			}
 			
-			ppt = targetType.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), Type.EmptyTypes, null);
+			ppt = targetType.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			isAtfProperty = false; isArfProperty = false;
 			if (ppt != null) {
 				if (at == null) {
@@ -501,25 +501,25 @@ public partial class BLBehaviourLibraryWater
 
 			if (ai != null) {
 				if (fullInitInvoke)
-					SetInitForward((Int32) ActionTypes.DanceAction, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
+					SetInitForward((Int32) ActionTypes.WalkRandomDir, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
 				else
-					SetInitForward((Int32) ActionTypes.DanceAction, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
+					SetInitForward((Int32) ActionTypes.WalkRandomDir, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
 			}
 			if (at != null) {
 				if (isAtfProperty)
-					SetTickForward((Int32) ActionTypes.DanceAction, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
+					SetTickForward((Int32) ActionTypes.WalkRandomDir, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
 				else if (fullTickInvoke)
-					SetTickForward((Int32) ActionTypes.DanceAction, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
+					SetTickForward((Int32) ActionTypes.WalkRandomDir, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
 				else
-					SetTickForward((Int32) ActionTypes.DanceAction, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
+					SetTickForward((Int32) ActionTypes.WalkRandomDir, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
 			} 
 			if (ar != null) {
 				if (isArfProperty)
-					SetResetForward((Int32) ActionTypes.DanceAction, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
+					SetResetForward((Int32) ActionTypes.WalkRandomDir, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
 				else if (fullResetInvoke)
-					SetResetForward((Int32) ActionTypes.DanceAction, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
+					SetResetForward((Int32) ActionTypes.WalkRandomDir, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
 				else
-					SetResetForward((Int32) ActionTypes.DanceAction, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
+					SetResetForward((Int32) ActionTypes.WalkRandomDir, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
 			}
 			
 			// ^AIF
@@ -560,7 +560,7 @@ public partial class BLBehaviourLibraryWater
 				fullResetInvoke = ar != null;
 			}
 			
-			ppt = targetType.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), Type.EmptyTypes, null);
+			ppt = targetType.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			isAtfProperty = false; isArfProperty = false;
 			if (ppt != null) {
 				if (at == null) {
@@ -705,7 +705,7 @@ public partial class BLBehaviourLibraryWater
 			m_Init = init;
 			
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 			        if (init) {
 			            if (AIFStop != null) {
@@ -773,7 +773,7 @@ public partial class BLBehaviourLibraryWater
 						
 					break;
 				
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 			        if (init) {
 			            if (AIFWalkRandomDir != null) {
@@ -862,7 +862,7 @@ public partial class BLBehaviourLibraryWater
 			activeID = id;
 			
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					if (ARFStop != null) {
 						ARFStop(sender, stringParameter, floatParameter, agent, data);
@@ -906,7 +906,7 @@ public partial class BLBehaviourLibraryWater
 						
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					if (ARFWalkRandomDir != null) {
 						ARFWalkRandomDir(sender, stringParameter, floatParameter, agent, data);
@@ -963,7 +963,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetInitForward(Int32 id, TickForward init) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					AIFStop = init;
 					if (init != null)
@@ -977,7 +977,7 @@ public partial class BLBehaviourLibraryWater
 						AIFSWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					AIFWalkRandomDir = init;
 					if (init != null)
@@ -1003,7 +1003,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetTickForward(Int32 id, TickForward tick) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					ATFStop = tick;
 					if (tick != null)
@@ -1021,7 +1021,7 @@ public partial class BLBehaviourLibraryWater
 						ATFPWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					ATFWalkRandomDir = tick;
 					if (tick != null)
@@ -1051,7 +1051,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetResetForward(Int32 id, ResetForward reset) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					ARFStop = reset;
 					if (reset != null)
@@ -1069,7 +1069,7 @@ public partial class BLBehaviourLibraryWater
 						ARFPWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					ARFWalkRandomDir = reset;
 					if (reset != null)
@@ -1100,7 +1100,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetInitForward(Int32 id, TickForwardShort init) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					AIFSStop = init;
 					if (init != null)
@@ -1114,7 +1114,7 @@ public partial class BLBehaviourLibraryWater
 						AIFWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					AIFSWalkRandomDir = init;
 					if (init != null)
@@ -1140,7 +1140,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetTickForward(Int32 id, TickForwardShort tick) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					ATFSStop = tick;
 					if (tick != null)
@@ -1158,7 +1158,7 @@ public partial class BLBehaviourLibraryWater
 						ATFPWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					ATFSWalkRandomDir = tick;
 					if (tick != null)
@@ -1188,7 +1188,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetResetForward(Int32 id, ResetForwardShort reset) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					ARFSStop = reset;
 					if (reset != null)
@@ -1206,7 +1206,7 @@ public partial class BLBehaviourLibraryWater
 						ARFPWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					ARFSWalkRandomDir = reset;
 					if (reset != null)
@@ -1237,7 +1237,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetTickForward(Int32 id, TickForwardProperty tick) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					ATFPStop = tick;
 					if (tick != null)
@@ -1255,7 +1255,7 @@ public partial class BLBehaviourLibraryWater
 						ATFSWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					ATFPWalkRandomDir = tick;
 					if (tick != null)
@@ -1285,7 +1285,7 @@ public partial class BLBehaviourLibraryWater
 		/// </summary>
 		public override void SetResetForward(Int32 id, ResetForwardProperty reset) {
 			switch ((ActionType) id) {
-				case ActionType.StopAction:
+				case ActionType.Stop:
 					
 					ARFPStop = reset;
 					if (reset != null)
@@ -1303,7 +1303,7 @@ public partial class BLBehaviourLibraryWater
 						ARFSWait = null; // Ensure singular implementation
 					break;
 					
-				case ActionType.DanceAction:
+				case ActionType.WalkRandomDir:
 					
 					ARFPWalkRandomDir = reset;
 					if (reset != null)
@@ -1416,8 +1416,8 @@ public partial class BLBehaviourLibraryWater
 			rst1 = true;
 
 
-		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) ActionTypes.DanceAction, init1, sender, String.Empty, 1F, data);
-			sender.LastTickedAction = (Int32) ActionTypes.DanceAction;
+		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) ActionTypes.WalkRandomDir, init1, sender, String.Empty, 1F, data);
+			sender.LastTickedAction = (Int32) ActionTypes.WalkRandomDir;
 			init1 = __r_0__ != BehaveResult.Running;
 			if (__r_0__ == BehaveResult.Success) {
 				Reset1(agent, sender, data);
@@ -1441,7 +1441,7 @@ public partial class BLBehaviourLibraryWater
 			init1 = true;
 			
 
-			sender.ResetAgent(agent, (Int32) ActionTypes.DanceAction, sender, String.Empty, 1F, data);
+			sender.ResetAgent(agent, (Int32) ActionTypes.WalkRandomDir, sender, String.Empty, 1F, data);
 			rst1 = false;
 		}
 		#endregion	// Interleaved Methods
@@ -1509,8 +1509,8 @@ public partial class BLBehaviourLibraryWater
 			rst3 = true;
 
 
-		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) ActionTypes.StopAction, init3, sender, String.Empty, 0F, data);
-			sender.LastTickedAction = (Int32) ActionTypes.StopAction;
+		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) ActionTypes.Stop, init3, sender, String.Empty, 0F, data);
+			sender.LastTickedAction = (Int32) ActionTypes.Stop;
 			init3 = __r_0__ != BehaveResult.Running;
 			if (__r_0__ == BehaveResult.Success) {
 				Reset3(agent, sender, data);
@@ -1534,7 +1534,7 @@ public partial class BLBehaviourLibraryWater
 			init3 = true;
 			
 
-			sender.ResetAgent(agent, (Int32) ActionTypes.StopAction, sender, String.Empty, 0F, data);
+			sender.ResetAgent(agent, (Int32) ActionTypes.Stop, sender, String.Empty, 0F, data);
 			rst3 = false;
 		}
 		#endregion Tick Methods
