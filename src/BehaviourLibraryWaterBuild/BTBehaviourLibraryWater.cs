@@ -19,7 +19,7 @@ public abstract class BTBehaviourLibraryWater : Behave.Runtime.Tree {
     protected float lastTickTime;
     protected int lastTicked;
 
-    //Private fields
+    //Context fields
     protected BLBehaviourLibraryWater.ContextType activeContext;
 
     //tick internal fields
