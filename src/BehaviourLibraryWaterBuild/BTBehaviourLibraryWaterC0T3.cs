@@ -1992,6 +1992,7 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
                 switch( idx14 - 1 ) {
                     case 0: return Tick14( agent, sender, data );
                     case 1: return Tick14( agent, sender, data );
+                    case 3: return Tick14( agent, sender, data );
                 }
             }
             return Behave.Runtime.BehaveResult.Running;

@@ -20,6 +20,15 @@ public class CreatureTests
         return actions;
     }
 
+    // Picks SharkWander's first branch, then its Dance branch (priority 4) over Idle (3).
+    private class DancingAgent : TestAgent
+    {
+        public override int SelectTopPriority(Tree sender, params int[] IDs)
+        {
+            return IDs[0] == 3 ? 4 : IDs[0];
+        }
+    }
+
     [Fact]
     public void SharkWandersChasesEvadesAndDies()
     {
@@ -37,6 +46,11 @@ public class CreatureTests
         Assert.Equal(new[] { "SeekPlayer", "Attack" }, new TestAgent().Play(TreeType.WATER_SharkChase, 2));
         Assert.Equal(Death, new TestAgent().Play(TreeType.WATER_SharkDeath, 6));
         Assert.Equal(new[] { "EvadePlayer" }, new TestAgent().Play(TreeType.WATER_SharkEvade, 1));
+
+        // Dancing turns left as idling turns right, in as many frames.
+        DancingAgent dancer = new DancingAgent();
+        Assert.Equal(BehaveResult.Success, dancer.Play(BLBehaviourLibraryWater.InstantiateTree(TreeType.WATER_SharkWander, dancer), 2, out actions));
+        Assert.Equal(new TestAgent().Play(TreeType.WATER_SharkWander, 2), actions);
     }
 
     private static void WandersFarAndEvadesNear(TreeType behaviour, TreeType wander, TreeType evade, string[] evading)

@@ -87,9 +87,9 @@ public class ForwardTests
             chase.SetInitForward(10, (TickForwardShort)(sender => BehaveResult.Failure));
             chase.SetResetForward(20, (ResetForwardProperty)(value => { }));
             Assert.Equal(
-                "Unable to register tick forward for ID 13 - IsAction: True, IsDecorator: False.\n" +
+                "Unable to register tick forward for ID 13 - IsAction: False, IsDecorator: False.\n" +
                 "Unable to register init forward for ID 10 - IsAction: True, IsDecorator: False.\n" +
-                "Unable to register reset forward for ID 20 - IsAction: False, IsDecorator: True.\n",
+                "Unable to register reset forward for ID 20 - IsAction: False, IsDecorator: False.\n",
                 log.ToString().Replace("\r\n", "\n"));
             List<string> actions;
             Assert.Equal(BehaveResult.Success, agent.Play(chase, 2, out actions));

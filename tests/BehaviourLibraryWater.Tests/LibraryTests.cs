@@ -18,9 +18,10 @@ public class LibraryTests
             Assert.Equal(type, BLBehaviourLibraryWater.Type(tree));
             Assert.Equal(type.ToString().Replace("WATER_", "WATER."), tree.Name);
         }
-        Assert.True(BLBehaviourLibraryWater.IsAction(1) && BLBehaviourLibraryWater.IsAction(13));
-        Assert.False(BLBehaviourLibraryWater.IsAction(0) || BLBehaviourLibraryWater.IsAction(14));
-        Assert.True(BLBehaviourLibraryWater.IsDecorator(14) && BLBehaviourLibraryWater.IsDecorator(20));
-        Assert.False(BLBehaviourLibraryWater.IsDecorator(13) || BLBehaviourLibraryWater.IsDecorator(21));
+        // 13 and 20 are the Unknown action and decorator types: neither.
+        Assert.True(BLBehaviourLibraryWater.IsAction(1) && BLBehaviourLibraryWater.IsAction(12));
+        Assert.False(BLBehaviourLibraryWater.IsAction(0) || BLBehaviourLibraryWater.IsAction(13) || BLBehaviourLibraryWater.IsAction(14));
+        Assert.True(BLBehaviourLibraryWater.IsDecorator(14) && BLBehaviourLibraryWater.IsDecorator(19));
+        Assert.False(BLBehaviourLibraryWater.IsDecorator(13) || BLBehaviourLibraryWater.IsDecorator(20));
     }
 }

@@ -24,7 +24,7 @@ public class TestAgent : IAgent
     {
     }
 
-    public int SelectTopPriority(Tree sender, params int[] IDs)
+    public virtual int SelectTopPriority(Tree sender, params int[] IDs)
     {
         return Priority < IDs.Length ? IDs[Priority] : Priority;
     }

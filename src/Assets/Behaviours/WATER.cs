@@ -143,12 +143,12 @@ public partial class BLBehaviourLibraryWater
 
 	public static bool IsAction(int id)
 	{
-		return id >= 1 && id <= 13;
+		return id >= 1 && id < 13;
 	}
 
 	public static bool IsDecorator(int id)
 	{
-		return id >= 14 && id <= 20;
+		return id >= 14 && id < 20;
 	}
 }
 //</content>
