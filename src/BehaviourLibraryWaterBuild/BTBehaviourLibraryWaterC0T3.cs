@@ -85,7 +85,7 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
         Behave.Runtime.Core.Init();
         Init(agent);
         if (reflectAgent) {
-            ReflectForwards((object)agent);
+            ReflectForwards(agent);
         }
     }
     internal BTBehaviourLibraryWaterC0T3(Behave.Runtime.IAgent agent) : this(agent, true) {
@@ -138,11 +138,11 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
     public override Behave.Runtime.BehaveResult Tick( Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data ) {
         activeContext=(BLBehaviourLibraryWater.ContextType)sender.ActiveContext;
         lastTickTime = Behave.Runtime.Resources.Time;
-        Behave.Runtime.BehaveResult reserved3 = Tick12(agent, sender, data);
-        if (reserved3 != Behave.Runtime.BehaveResult.Running && sender == this)
+        Behave.Runtime.BehaveResult result = Tick12(agent, sender, data);
+        if (result != Behave.Runtime.BehaveResult.Running && sender == this)
         {
             Reset(agent, sender, data);
-        } return reserved3;
+        } return result;
     }
     public override void Reset( Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data ) {
         lastTickedAction = BLBehaviourLibraryWater.ActionType.Unknown;
@@ -154,7 +154,7 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
     {
         activeID=id;
         m_Init=init;
-        Behave.Runtime.BehaveResult reserved3;
+        Behave.Runtime.BehaveResult result;
         switch( id ) {
             case 1:
             if ( init ) {
@@ -177,25 +177,25 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
             }
             if ( ATFStartAnimation != null )
             {
-                reserved3=ATFStartAnimation( sender, stringParameter, floatParameter, agent, data );
+                result=ATFStartAnimation( sender, stringParameter, floatParameter, agent, data );
                 activeID=-1;
-                return reserved3;
+                return result;
             }
             else
             {
                 if ( ATFSStartAnimation != null )
                 {
-                    reserved3=ATFSStartAnimation( sender );
+                    result=ATFSStartAnimation( sender );
                     activeID=-1;
-                    return reserved3;
+                    return result;
                 }
                 else
                 {
                     if ( ATFPStartAnimation != null )
                     {
-                        reserved3=ATFPStartAnimation();
+                        result=ATFPStartAnimation();
                         activeID=-1;
-                        return reserved3;
+                        return result;
                     }
                 }
             }
@@ -221,25 +221,25 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
             }
             if ( ATFStop != null )
             {
-                reserved3=ATFStop( sender, stringParameter, floatParameter, agent, data );
+                result=ATFStop( sender, stringParameter, floatParameter, agent, data );
                 activeID=-1;
-                return reserved3;
+                return result;
             }
             else
             {
                 if ( ATFSStop != null )
                 {
-                    reserved3=ATFSStop( sender );
+                    result=ATFSStop( sender );
                     activeID=-1;
-                    return reserved3;
+                    return result;
                 }
                 else
                 {
                     if ( ATFPStop != null )
                     {
-                        reserved3=ATFPStop();
+                        result=ATFPStop();
                         activeID=-1;
-                        return reserved3;
+                        return result;
                     }
                 }
             }
@@ -265,25 +265,25 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
             }
             if ( ATFWait != null )
             {
-                reserved3=ATFWait( sender, stringParameter, floatParameter, agent, data );
+                result=ATFWait( sender, stringParameter, floatParameter, agent, data );
                 activeID=-1;
-                return reserved3;
+                return result;
             }
             else
             {
                 if ( ATFSWait != null )
                 {
-                    reserved3=ATFSWait( sender );
+                    result=ATFSWait( sender );
                     activeID=-1;
-                    return reserved3;
+                    return result;
                 }
                 else
                 {
                     if ( ATFPWait != null )
                     {
-                        reserved3=ATFPWait();
+                        result=ATFPWait();
                         activeID=-1;
-                        return reserved3;
+                        return result;
                     }
                 }
             }
@@ -309,25 +309,25 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
             }
             if ( ATFWalkRandomDir != null )
             {
-                reserved3=ATFWalkRandomDir( sender, stringParameter, floatParameter, agent, data );
+                result=ATFWalkRandomDir( sender, stringParameter, floatParameter, agent, data );
                 activeID=-1;
-                return reserved3;
+                return result;
             }
             else
             {
                 if ( ATFSWalkRandomDir != null )
                 {
-                    reserved3=ATFSWalkRandomDir( sender );
+                    result=ATFSWalkRandomDir( sender );
                     activeID=-1;
-                    return reserved3;
+                    return result;
                 }
                 else
                 {
                     if ( ATFPWalkRandomDir != null )
                     {
-                        reserved3=ATFPWalkRandomDir();
+                        result=ATFPWalkRandomDir();
                         activeID=-1;
-                        return reserved3;
+                        return result;
                     }
                 }
             }
@@ -353,25 +353,25 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
             }
             if ( ATFRandomRotate != null )
             {
-                reserved3=ATFRandomRotate( sender, stringParameter, floatParameter, agent, data );
+                result=ATFRandomRotate( sender, stringParameter, floatParameter, agent, data );
                 activeID=-1;
-                return reserved3;
+                return result;
             }
             else
             {
                 if ( ATFSRandomRotate != null )
                 {
-                    reserved3=ATFSRandomRotate( sender );
+                    result=ATFSRandomRotate( sender );
                     activeID=-1;
-                    return reserved3;
+                    return result;
                 }
                 else
                 {
                     if ( ATFPRandomRotate != null )
                     {
-                        reserved3=ATFPRandomRotate();
+                        result=ATFPRandomRotate();
                         activeID=-1;
-                        return reserved3;
+                        return result;
                     }
                 }
             }
@@ -397,37 +397,37 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
             }
             if ( DTFDuration != null )
             {
-                reserved3=DTFDuration( sender, stringParameter, floatParameter, agent, data );
+                result=DTFDuration( sender, stringParameter, floatParameter, agent, data );
                 activeID=-1;
-                return reserved3;
+                return result;
             }
             else
             {
                 if ( DTFSDuration != null )
                 {
-                    reserved3=DTFSDuration( sender );
+                    result=DTFSDuration( sender );
                     activeID=-1;
-                    return reserved3;
+                    return result;
                 }
                 else
                 {
                     if ( DTFPDuration != null )
                     {
-                        reserved3=DTFPDuration();
+                        result=DTFPDuration();
                         activeID=-1;
-                        return reserved3;
+                        return result;
                     }
                 }
             }
             break;
             case 13:
-            reserved3=agent.Tick( sender, init );
+            result=agent.Tick( sender, init );
             activeID=-1;
-            return reserved3;
+            return result;
         }
-        reserved3=agent.Tick( sender, init );
+        result=agent.Tick( sender, init );
         activeID=-1;
-        return reserved3;
+        return result;
     }
     public override void ResetAgent( Behave.Runtime.IAgent agent, int id, Behave.Runtime.Tree sender, string stringParameter, float floatParameter, object data )
     {
@@ -966,465 +966,465 @@ public class BTBehaviourLibraryWaterC0T3 : Behave.Runtime.Tree {
     public override void ReflectForwards( object target ) {
         if ( target != null )
         {
-            System.Type t = target.GetType();
-            System.Reflection.MethodInfo mi, mf, mr;
-            System.Reflection.PropertyInfo pi;
-            bool dc=false, dt=false, dr=false, sc=false, sr=false;
-            mi=t.GetMethod("InitStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mi=null;
-            mf=t.GetMethod("TickStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mf=null;
-            mr=t.GetMethod("ResetStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mr == null || mr.ReturnType != typeof( void ) )
-                mr=null;
-            if ( mi == null )
+            System.Type targetType = target.GetType();
+            System.Reflection.MethodInfo init, tick, reset;
+            System.Reflection.PropertyInfo property;
+            bool initShort=false, tickShort=false, resetShort=false, tickProperty=false, resetProperty=false;
+            init=targetType.GetMethod("InitStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                init=null;
+            tick=targetType.GetMethod("TickStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                tick=null;
+            reset=targetType.GetMethod("ResetStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( reset == null || reset.ReturnType != typeof( void ) )
+                reset=null;
+            if ( init == null )
             {
-                mi=t.GetMethod("InitStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mi=null;
-                dc=(mi!=null);
+                init=targetType.GetMethod("InitStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    init=null;
+                initShort=(init!=null);
             }
-            if ( mf == null )
+            if ( tick == null )
             {
-                mf=t.GetMethod("TickStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mf=null;
-                dt=(mf!=null);
+                tick=targetType.GetMethod("TickStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    tick=null;
+                tickShort=(tick!=null);
             }
-            if ( mr == null )
+            if ( reset == null )
             {
-                mr=t.GetMethod("ResetStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mr == null || mr.ReturnType != typeof( void ) )
-                    mr=null;
-                dr=(mr!=null);
+                reset=targetType.GetMethod("ResetStartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( reset == null || reset.ReturnType != typeof( void ) )
+                    reset=null;
+                resetShort=(reset!=null);
             }
-            pi=t.GetProperty("StartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
-            if ( pi != null )
+            property=targetType.GetProperty("StartAnimationAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
+            if ( property != null )
             {
-                if ( mf == null )
+                if ( tick == null )
                 {
-                    mf=pi.GetGetMethod();
-                    sc=true;
+                    tick=property.GetGetMethod();
+                    tickProperty=true;
                 }
-                if ( mr == null )
+                if ( reset == null )
                 {
-                    mr=pi.GetSetMethod();
-                    sr=true;
+                    reset=property.GetSetMethod();
+                    resetProperty=true;
                 }
             }
-            if ( mi != null )
+            if ( init != null )
             {
-                if ( dc ) {
-                    SetInitForward( 1, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mi ) );
+                if ( initShort ) {
+                    SetInitForward( 1, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, init ) );
                 } else {
-                    SetInitForward( 1, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mi ) );
+                    SetInitForward( 1, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, init ) );
                 }
             }
-            if ( mf != null )
+            if ( tick != null )
             {
-                if ( sc ) {
-                    SetTickForward( 1, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, mf ) );
-                } else if ( dt ) {
-                    SetTickForward( 1, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mf ) );
+                if ( tickProperty ) {
+                    SetTickForward( 1, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, tick ) );
+                } else if ( tickShort ) {
+                    SetTickForward( 1, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, tick ) );
                 } else {
-                    SetTickForward( 1, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mf ) );
+                    SetTickForward( 1, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, tick ) );
                 }
             }
-            if ( mr != null )
+            if ( reset != null )
             {
-                if ( sr ) {
-                    SetResetForward( 1, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, mr ) );
-                } else if ( dr ) {
-                    SetResetForward( 1, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, mr ) );
+                if ( resetProperty ) {
+                    SetResetForward( 1, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, reset ) );
+                } else if ( resetShort ) {
+                    SetResetForward( 1, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, reset ) );
                 } else {
-                    SetResetForward( 1, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, mr ) );
+                    SetResetForward( 1, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, reset ) );
                 }
             }
-            dc=false;
-            dt=false;
-            dr=false;
-            sc=false;
-            sr=false;
-            mi=t.GetMethod("InitStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mi=null;
-            mf=t.GetMethod("TickStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mf=null;
-            mr=t.GetMethod("ResetStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mr == null || mr.ReturnType != typeof( void ) )
-                mr=null;
-            if ( mi == null )
+            initShort=false;
+            tickShort=false;
+            resetShort=false;
+            tickProperty=false;
+            resetProperty=false;
+            init=targetType.GetMethod("InitStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                init=null;
+            tick=targetType.GetMethod("TickStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                tick=null;
+            reset=targetType.GetMethod("ResetStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( reset == null || reset.ReturnType != typeof( void ) )
+                reset=null;
+            if ( init == null )
             {
-                mi=t.GetMethod("InitStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mi=null;
-                dc=(mi!=null);
+                init=targetType.GetMethod("InitStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    init=null;
+                initShort=(init!=null);
             }
-            if ( mf == null )
+            if ( tick == null )
             {
-                mf=t.GetMethod("TickStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mf=null;
-                dt=(mf!=null);
+                tick=targetType.GetMethod("TickStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    tick=null;
+                tickShort=(tick!=null);
             }
-            if ( mr == null )
+            if ( reset == null )
             {
-                mr=t.GetMethod("ResetStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mr == null || mr.ReturnType != typeof( void ) )
-                    mr=null;
-                dr=(mr!=null);
+                reset=targetType.GetMethod("ResetStopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( reset == null || reset.ReturnType != typeof( void ) )
+                    reset=null;
+                resetShort=(reset!=null);
             }
-            pi=t.GetProperty("StopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
-            if ( pi != null )
+            property=targetType.GetProperty("StopAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
+            if ( property != null )
             {
-                if ( mf == null )
+                if ( tick == null )
                 {
-                    mf=pi.GetGetMethod();
-                    sc=true;
+                    tick=property.GetGetMethod();
+                    tickProperty=true;
                 }
-                if ( mr == null )
+                if ( reset == null )
                 {
-                    mr=pi.GetSetMethod();
-                    sr=true;
+                    reset=property.GetSetMethod();
+                    resetProperty=true;
                 }
             }
-            if ( mi != null )
+            if ( init != null )
             {
-                if ( dc ) {
-                    SetInitForward( 3, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mi ) );
+                if ( initShort ) {
+                    SetInitForward( 3, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, init ) );
                 } else {
-                    SetInitForward( 3, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mi ) );
+                    SetInitForward( 3, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, init ) );
                 }
             }
-            if ( mf != null )
+            if ( tick != null )
             {
-                if ( sc ) {
-                    SetTickForward( 3, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, mf ) );
-                } else if ( dt ) {
-                    SetTickForward( 3, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mf ) );
+                if ( tickProperty ) {
+                    SetTickForward( 3, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, tick ) );
+                } else if ( tickShort ) {
+                    SetTickForward( 3, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, tick ) );
                 } else {
-                    SetTickForward( 3, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mf ) );
+                    SetTickForward( 3, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, tick ) );
                 }
             }
-            if ( mr != null )
+            if ( reset != null )
             {
-                if ( sr ) {
-                    SetResetForward( 3, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, mr ) );
-                } else if ( dr ) {
-                    SetResetForward( 3, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, mr ) );
+                if ( resetProperty ) {
+                    SetResetForward( 3, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, reset ) );
+                } else if ( resetShort ) {
+                    SetResetForward( 3, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, reset ) );
                 } else {
-                    SetResetForward( 3, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, mr ) );
+                    SetResetForward( 3, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, reset ) );
                 }
             }
-            dc=false;
-            dt=false;
-            dr=false;
-            sc=false;
-            sr=false;
-            mi=t.GetMethod("InitWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mi=null;
-            mf=t.GetMethod("TickWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mf=null;
-            mr=t.GetMethod("ResetWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mr == null || mr.ReturnType != typeof( void ) )
-                mr=null;
-            if ( mi == null )
+            initShort=false;
+            tickShort=false;
+            resetShort=false;
+            tickProperty=false;
+            resetProperty=false;
+            init=targetType.GetMethod("InitWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                init=null;
+            tick=targetType.GetMethod("TickWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                tick=null;
+            reset=targetType.GetMethod("ResetWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( reset == null || reset.ReturnType != typeof( void ) )
+                reset=null;
+            if ( init == null )
             {
-                mi=t.GetMethod("InitWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mi=null;
-                dc=(mi!=null);
+                init=targetType.GetMethod("InitWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    init=null;
+                initShort=(init!=null);
             }
-            if ( mf == null )
+            if ( tick == null )
             {
-                mf=t.GetMethod("TickWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mf=null;
-                dt=(mf!=null);
+                tick=targetType.GetMethod("TickWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    tick=null;
+                tickShort=(tick!=null);
             }
-            if ( mr == null )
+            if ( reset == null )
             {
-                mr=t.GetMethod("ResetWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mr == null || mr.ReturnType != typeof( void ) )
-                    mr=null;
-                dr=(mr!=null);
+                reset=targetType.GetMethod("ResetWaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( reset == null || reset.ReturnType != typeof( void ) )
+                    reset=null;
+                resetShort=(reset!=null);
             }
-            pi=t.GetProperty("WaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
-            if ( pi != null )
+            property=targetType.GetProperty("WaitAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
+            if ( property != null )
             {
-                if ( mf == null )
+                if ( tick == null )
                 {
-                    mf=pi.GetGetMethod();
-                    sc=true;
+                    tick=property.GetGetMethod();
+                    tickProperty=true;
                 }
-                if ( mr == null )
+                if ( reset == null )
                 {
-                    mr=pi.GetSetMethod();
-                    sr=true;
+                    reset=property.GetSetMethod();
+                    resetProperty=true;
                 }
             }
-            if ( mi != null )
+            if ( init != null )
             {
-                if ( dc ) {
-                    SetInitForward( 5, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mi ) );
+                if ( initShort ) {
+                    SetInitForward( 5, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, init ) );
                 } else {
-                    SetInitForward( 5, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mi ) );
+                    SetInitForward( 5, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, init ) );
                 }
             }
-            if ( mf != null )
+            if ( tick != null )
             {
-                if ( sc ) {
-                    SetTickForward( 5, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, mf ) );
-                } else if ( dt ) {
-                    SetTickForward( 5, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mf ) );
+                if ( tickProperty ) {
+                    SetTickForward( 5, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, tick ) );
+                } else if ( tickShort ) {
+                    SetTickForward( 5, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, tick ) );
                 } else {
-                    SetTickForward( 5, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mf ) );
+                    SetTickForward( 5, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, tick ) );
                 }
             }
-            if ( mr != null )
+            if ( reset != null )
             {
-                if ( sr ) {
-                    SetResetForward( 5, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, mr ) );
-                } else if ( dr ) {
-                    SetResetForward( 5, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, mr ) );
+                if ( resetProperty ) {
+                    SetResetForward( 5, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, reset ) );
+                } else if ( resetShort ) {
+                    SetResetForward( 5, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, reset ) );
                 } else {
-                    SetResetForward( 5, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, mr ) );
+                    SetResetForward( 5, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, reset ) );
                 }
             }
-            dc=false;
-            dt=false;
-            dr=false;
-            sc=false;
-            sr=false;
-            mi=t.GetMethod("InitWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mi=null;
-            mf=t.GetMethod("TickWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mf=null;
-            mr=t.GetMethod("ResetWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mr == null || mr.ReturnType != typeof( void ) )
-                mr=null;
-            if ( mi == null )
+            initShort=false;
+            tickShort=false;
+            resetShort=false;
+            tickProperty=false;
+            resetProperty=false;
+            init=targetType.GetMethod("InitWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                init=null;
+            tick=targetType.GetMethod("TickWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                tick=null;
+            reset=targetType.GetMethod("ResetWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( reset == null || reset.ReturnType != typeof( void ) )
+                reset=null;
+            if ( init == null )
             {
-                mi=t.GetMethod("InitWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mi=null;
-                dc=(mi!=null);
+                init=targetType.GetMethod("InitWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    init=null;
+                initShort=(init!=null);
             }
-            if ( mf == null )
+            if ( tick == null )
             {
-                mf=t.GetMethod("TickWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mf=null;
-                dt=(mf!=null);
+                tick=targetType.GetMethod("TickWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    tick=null;
+                tickShort=(tick!=null);
             }
-            if ( mr == null )
+            if ( reset == null )
             {
-                mr=t.GetMethod("ResetWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mr == null || mr.ReturnType != typeof( void ) )
-                    mr=null;
-                dr=(mr!=null);
+                reset=targetType.GetMethod("ResetWalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( reset == null || reset.ReturnType != typeof( void ) )
+                    reset=null;
+                resetShort=(reset!=null);
             }
-            pi=t.GetProperty("WalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
-            if ( pi != null )
+            property=targetType.GetProperty("WalkRandomDirAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
+            if ( property != null )
             {
-                if ( mf == null )
+                if ( tick == null )
                 {
-                    mf=pi.GetGetMethod();
-                    sc=true;
+                    tick=property.GetGetMethod();
+                    tickProperty=true;
                 }
-                if ( mr == null )
+                if ( reset == null )
                 {
-                    mr=pi.GetSetMethod();
-                    sr=true;
+                    reset=property.GetSetMethod();
+                    resetProperty=true;
                 }
             }
-            if ( mi != null )
+            if ( init != null )
             {
-                if ( dc ) {
-                    SetInitForward( 11, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mi ) );
+                if ( initShort ) {
+                    SetInitForward( 11, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, init ) );
                 } else {
-                    SetInitForward( 11, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mi ) );
+                    SetInitForward( 11, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, init ) );
                 }
             }
-            if ( mf != null )
+            if ( tick != null )
             {
-                if ( sc ) {
-                    SetTickForward( 11, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, mf ) );
-                } else if ( dt ) {
-                    SetTickForward( 11, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mf ) );
+                if ( tickProperty ) {
+                    SetTickForward( 11, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, tick ) );
+                } else if ( tickShort ) {
+                    SetTickForward( 11, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, tick ) );
                 } else {
-                    SetTickForward( 11, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mf ) );
+                    SetTickForward( 11, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, tick ) );
                 }
             }
-            if ( mr != null )
+            if ( reset != null )
             {
-                if ( sr ) {
-                    SetResetForward( 11, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, mr ) );
-                } else if ( dr ) {
-                    SetResetForward( 11, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, mr ) );
+                if ( resetProperty ) {
+                    SetResetForward( 11, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, reset ) );
+                } else if ( resetShort ) {
+                    SetResetForward( 11, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, reset ) );
                 } else {
-                    SetResetForward( 11, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, mr ) );
+                    SetResetForward( 11, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, reset ) );
                 }
             }
-            dc=false;
-            dt=false;
-            dr=false;
-            sc=false;
-            sr=false;
-            mi=t.GetMethod("InitRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mi=null;
-            mf=t.GetMethod("TickRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mf=null;
-            mr=t.GetMethod("ResetRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mr == null || mr.ReturnType != typeof( void ) )
-                mr=null;
-            if ( mi == null )
+            initShort=false;
+            tickShort=false;
+            resetShort=false;
+            tickProperty=false;
+            resetProperty=false;
+            init=targetType.GetMethod("InitRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                init=null;
+            tick=targetType.GetMethod("TickRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                tick=null;
+            reset=targetType.GetMethod("ResetRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( reset == null || reset.ReturnType != typeof( void ) )
+                reset=null;
+            if ( init == null )
             {
-                mi=t.GetMethod("InitRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mi=null;
-                dc=(mi!=null);
+                init=targetType.GetMethod("InitRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    init=null;
+                initShort=(init!=null);
             }
-            if ( mf == null )
+            if ( tick == null )
             {
-                mf=t.GetMethod("TickRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mf=null;
-                dt=(mf!=null);
+                tick=targetType.GetMethod("TickRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    tick=null;
+                tickShort=(tick!=null);
             }
-            if ( mr == null )
+            if ( reset == null )
             {
-                mr=t.GetMethod("ResetRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mr == null || mr.ReturnType != typeof( void ) )
-                    mr=null;
-                dr=(mr!=null);
+                reset=targetType.GetMethod("ResetRandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( reset == null || reset.ReturnType != typeof( void ) )
+                    reset=null;
+                resetShort=(reset!=null);
             }
-            pi=t.GetProperty("RandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
-            if ( pi != null )
+            property=targetType.GetProperty("RandomRotateAction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
+            if ( property != null )
             {
-                if ( mf == null )
+                if ( tick == null )
                 {
-                    mf=pi.GetGetMethod();
-                    sc=true;
+                    tick=property.GetGetMethod();
+                    tickProperty=true;
                 }
-                if ( mr == null )
+                if ( reset == null )
                 {
-                    mr=pi.GetSetMethod();
-                    sr=true;
+                    reset=property.GetSetMethod();
+                    resetProperty=true;
                 }
             }
-            if ( mi != null )
+            if ( init != null )
             {
-                if ( dc ) {
-                    SetInitForward( 12, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mi ) );
+                if ( initShort ) {
+                    SetInitForward( 12, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, init ) );
                 } else {
-                    SetInitForward( 12, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mi ) );
+                    SetInitForward( 12, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, init ) );
                 }
             }
-            if ( mf != null )
+            if ( tick != null )
             {
-                if ( sc ) {
-                    SetTickForward( 12, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, mf ) );
-                } else if ( dt ) {
-                    SetTickForward( 12, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mf ) );
+                if ( tickProperty ) {
+                    SetTickForward( 12, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, tick ) );
+                } else if ( tickShort ) {
+                    SetTickForward( 12, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, tick ) );
                 } else {
-                    SetTickForward( 12, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mf ) );
+                    SetTickForward( 12, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, tick ) );
                 }
             }
-            if ( mr != null )
+            if ( reset != null )
             {
-                if ( sr ) {
-                    SetResetForward( 12, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, mr ) );
-                } else if ( dr ) {
-                    SetResetForward( 12, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, mr ) );
+                if ( resetProperty ) {
+                    SetResetForward( 12, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, reset ) );
+                } else if ( resetShort ) {
+                    SetResetForward( 12, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, reset ) );
                 } else {
-                    SetResetForward( 12, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, mr ) );
+                    SetResetForward( 12, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, reset ) );
                 }
             }
-            dc=false;
-            dt=false;
-            dr=false;
-            sc=false;
-            sr=false;
-            mi=t.GetMethod("InitDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mi=null;
-            mf=t.GetMethod("TickDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                mf=null;
-            mr=t.GetMethod("ResetDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
-            if ( mr == null || mr.ReturnType != typeof( void ) )
-                mr=null;
-            if ( mi == null )
+            initShort=false;
+            tickShort=false;
+            resetShort=false;
+            tickProperty=false;
+            resetProperty=false;
+            init=targetType.GetMethod("InitDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                init=null;
+            tick=targetType.GetMethod("TickDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                tick=null;
+            reset=targetType.GetMethod("ResetDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree), typeof(String), typeof(float), typeof(Behave.Runtime.IAgent), typeof(Object)}, null );
+            if ( reset == null || reset.ReturnType != typeof( void ) )
+                reset=null;
+            if ( init == null )
             {
-                mi=t.GetMethod("InitDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mi == null || mi.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mi=null;
-                dc=(mi!=null);
+                init=targetType.GetMethod("InitDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( init == null || init.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    init=null;
+                initShort=(init!=null);
             }
-            if ( mf == null )
+            if ( tick == null )
             {
-                mf=t.GetMethod("TickDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mf == null || mf.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
-                    mf=null;
-                dt=(mf!=null);
+                tick=targetType.GetMethod("TickDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( tick == null || tick.ReturnType != typeof( Behave.Runtime.BehaveResult ) )
+                    tick=null;
+                tickShort=(tick!=null);
             }
-            if ( mr == null )
+            if ( reset == null )
             {
-                mr=t.GetMethod("ResetDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
-                if ( mr == null || mr.ReturnType != typeof( void ) )
-                    mr=null;
-                dr=(mr!=null);
+                reset=targetType.GetMethod("ResetDurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, new Type[] {typeof(Behave.Runtime.Tree)}, null );
+                if ( reset == null || reset.ReturnType != typeof( void ) )
+                    reset=null;
+                resetShort=(reset!=null);
             }
-            pi=t.GetProperty("DurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
-            if ( pi != null )
+            property=targetType.GetProperty("DurationDecorator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, typeof( Behave.Runtime.BehaveResult ), new Type[0], null );
+            if ( property != null )
             {
-                if ( mf == null )
+                if ( tick == null )
                 {
-                    mf=pi.GetGetMethod();
-                    sc=true;
+                    tick=property.GetGetMethod();
+                    tickProperty=true;
                 }
-                if ( mr == null )
+                if ( reset == null )
                 {
-                    mr=pi.GetSetMethod();
-                    sr=true;
+                    reset=property.GetSetMethod();
+                    resetProperty=true;
                 }
             }
-            if ( mi != null )
+            if ( init != null )
             {
-                if ( dc ) {
-                    SetInitForward( 14, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mi ) );
+                if ( initShort ) {
+                    SetInitForward( 14, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, init ) );
                 } else {
-                    SetInitForward( 14, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mi ) );
+                    SetInitForward( 14, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, init ) );
                 }
             }
-            if ( mf != null )
+            if ( tick != null )
             {
-                if ( sc ) {
-                    SetTickForward( 14, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, mf ) );
-                } else if ( dt ) {
-                    SetTickForward( 14, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, mf ) );
+                if ( tickProperty ) {
+                    SetTickForward( 14, (TickForwardProperty)Delegate.CreateDelegate( typeof( TickForwardProperty ), target, tick ) );
+                } else if ( tickShort ) {
+                    SetTickForward( 14, (TickForwardShort)Delegate.CreateDelegate( typeof( TickForwardShort ), target, tick ) );
                 } else {
-                    SetTickForward( 14, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, mf ) );
+                    SetTickForward( 14, (TickForward)Delegate.CreateDelegate( typeof( TickForward ), target, tick ) );
                 }
             }
-            if ( mr != null )
+            if ( reset != null )
             {
-                if ( sr ) {
-                    SetResetForward( 14, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, mr ) );
-                } else if ( dr ) {
-                    SetResetForward( 14, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, mr ) );
+                if ( resetProperty ) {
+                    SetResetForward( 14, (ResetForwardProperty)Delegate.CreateDelegate( typeof( ResetForwardProperty ), target, reset ) );
+                } else if ( resetShort ) {
+                    SetResetForward( 14, (ResetForwardShort)Delegate.CreateDelegate( typeof( ResetForwardShort ), target, reset ) );
                 } else {
-                    SetResetForward( 14, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, mr ) );
+                    SetResetForward( 14, (ResetForward)Delegate.CreateDelegate( typeof( ResetForward ), target, reset ) );
                 }
             }
         }
