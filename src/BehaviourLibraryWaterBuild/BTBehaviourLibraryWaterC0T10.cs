@@ -459,7 +459,7 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
     public override BehaveResult Tick(IAgent agent, Tree sender, object data)
     {
         activeContext = (BLBehaviourLibraryWater.ContextType)sender.ActiveContext;
-        lastTickTime = (float)Resources.Time;
+        lastTickTime = Resources.Time;
         BehaveResult result = Tick7(agent, sender, data);
         if (result != BehaveResult.Running && sender == this)
         {
@@ -951,20 +951,20 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
         if (target != null)
         {
             System.Type type = target.GetType();
-            bool first;
-            bool second;
-            bool third;
-            bool fourth;
-            bool property;
+            bool initShort;
+            bool tickShort;
+            bool resetShort;
+            bool tickProperty;
+            bool resetProperty;
             System.Reflection.MethodInfo init;
             System.Reflection.MethodInfo tick;
             System.Reflection.MethodInfo reset;
-            System.Reflection.PropertyInfo prop;
-            first = false;
-            second = false;
-            third = false;
-            fourth = false;
-            property = false;
+            System.Reflection.PropertyInfo property;
+            initShort = false;
+            tickShort = false;
+            resetShort = false;
+            tickProperty = false;
+            resetProperty = false;
 
                 init = type.GetMethod("InitStartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object) }, null);
                 if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
@@ -976,37 +976,37 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 {
                     init = type.GetMethod("InitStartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
-                    first = init != null;
+                    initShort = init != null;
                 }
                 if (tick == null)
                 {
                     tick = type.GetMethod("TickStartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (tick == null || tick.ReturnType != typeof(BehaveResult)) { tick = null; }
-                    second = tick != null;
+                    tickShort = tick != null;
                 }
                 if (reset == null)
                 {
                     reset = type.GetMethod("ResetStartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (reset == null || reset.ReturnType != typeof(void)) { reset = null; }
-                    third = reset != null;
+                    resetShort = reset != null;
                 }
-                prop = type.GetProperty("StartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
-                if (prop != null)
+                property = type.GetProperty("StartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
+                if (property != null)
                 {
                     if (tick == null)
                     {
-                        tick = prop.GetGetMethod();
-                        fourth = true;
+                        tick = property.GetGetMethod();
+                        tickProperty = true;
                     }
                     if (reset == null)
                     {
-                        reset = prop.GetSetMethod();
-                        property = true;
+                        reset = property.GetSetMethod();
+                        resetProperty = true;
                     }
                 }
                 if (init != null)
                 {
-                    if (first)
+                    if (initShort)
                     {
                         SetInitForward(1, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, init));
                     }
@@ -1017,11 +1017,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (tick != null)
                 {
-                    if (fourth)
+                    if (tickProperty)
                     {
                         SetTickForward(1, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, tick));
                     }
-                    else if (second)
+                    else if (tickShort)
                     {
                         SetTickForward(1, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, tick));
                     }
@@ -1032,11 +1032,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (reset != null)
                 {
-                    if (property)
+                    if (resetProperty)
                     {
                         SetResetForward(1, (ResetForwardProperty)System.Delegate.CreateDelegate(typeof(ResetForwardProperty), target, reset));
                     }
-                    else if (third)
+                    else if (resetShort)
                     {
                         SetResetForward(1, (ResetForwardShort)System.Delegate.CreateDelegate(typeof(ResetForwardShort), target, reset));
                     }
@@ -1045,11 +1045,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                         SetResetForward(1, (ResetForward)System.Delegate.CreateDelegate(typeof(ResetForward), target, reset));
                     }
                 }
-            first = false;
-            second = false;
-            third = false;
-            fourth = false;
-            property = false;
+            initShort = false;
+            tickShort = false;
+            resetShort = false;
+            tickProperty = false;
+            resetProperty = false;
 
                 init = type.GetMethod("InitStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object) }, null);
                 if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
@@ -1061,37 +1061,37 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 {
                     init = type.GetMethod("InitStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
-                    first = init != null;
+                    initShort = init != null;
                 }
                 if (tick == null)
                 {
                     tick = type.GetMethod("TickStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (tick == null || tick.ReturnType != typeof(BehaveResult)) { tick = null; }
-                    second = tick != null;
+                    tickShort = tick != null;
                 }
                 if (reset == null)
                 {
                     reset = type.GetMethod("ResetStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (reset == null || reset.ReturnType != typeof(void)) { reset = null; }
-                    third = reset != null;
+                    resetShort = reset != null;
                 }
-                prop = type.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
-                if (prop != null)
+                property = type.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
+                if (property != null)
                 {
                     if (tick == null)
                     {
-                        tick = prop.GetGetMethod();
-                        fourth = true;
+                        tick = property.GetGetMethod();
+                        tickProperty = true;
                     }
                     if (reset == null)
                     {
-                        reset = prop.GetSetMethod();
-                        property = true;
+                        reset = property.GetSetMethod();
+                        resetProperty = true;
                     }
                 }
                 if (init != null)
                 {
-                    if (first)
+                    if (initShort)
                     {
                         SetInitForward(3, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, init));
                     }
@@ -1102,11 +1102,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (tick != null)
                 {
-                    if (fourth)
+                    if (tickProperty)
                     {
                         SetTickForward(3, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, tick));
                     }
-                    else if (second)
+                    else if (tickShort)
                     {
                         SetTickForward(3, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, tick));
                     }
@@ -1117,11 +1117,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (reset != null)
                 {
-                    if (property)
+                    if (resetProperty)
                     {
                         SetResetForward(3, (ResetForwardProperty)System.Delegate.CreateDelegate(typeof(ResetForwardProperty), target, reset));
                     }
-                    else if (third)
+                    else if (resetShort)
                     {
                         SetResetForward(3, (ResetForwardShort)System.Delegate.CreateDelegate(typeof(ResetForwardShort), target, reset));
                     }
@@ -1130,11 +1130,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                         SetResetForward(3, (ResetForward)System.Delegate.CreateDelegate(typeof(ResetForward), target, reset));
                     }
                 }
-            first = false;
-            second = false;
-            third = false;
-            fourth = false;
-            property = false;
+            initShort = false;
+            tickShort = false;
+            resetShort = false;
+            tickProperty = false;
+            resetProperty = false;
 
                 init = type.GetMethod("InitWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object) }, null);
                 if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
@@ -1146,37 +1146,37 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 {
                     init = type.GetMethod("InitWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
-                    first = init != null;
+                    initShort = init != null;
                 }
                 if (tick == null)
                 {
                     tick = type.GetMethod("TickWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (tick == null || tick.ReturnType != typeof(BehaveResult)) { tick = null; }
-                    second = tick != null;
+                    tickShort = tick != null;
                 }
                 if (reset == null)
                 {
                     reset = type.GetMethod("ResetWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (reset == null || reset.ReturnType != typeof(void)) { reset = null; }
-                    third = reset != null;
+                    resetShort = reset != null;
                 }
-                prop = type.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
-                if (prop != null)
+                property = type.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
+                if (property != null)
                 {
                     if (tick == null)
                     {
-                        tick = prop.GetGetMethod();
-                        fourth = true;
+                        tick = property.GetGetMethod();
+                        tickProperty = true;
                     }
                     if (reset == null)
                     {
-                        reset = prop.GetSetMethod();
-                        property = true;
+                        reset = property.GetSetMethod();
+                        resetProperty = true;
                     }
                 }
                 if (init != null)
                 {
-                    if (first)
+                    if (initShort)
                     {
                         SetInitForward(5, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, init));
                     }
@@ -1187,11 +1187,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (tick != null)
                 {
-                    if (fourth)
+                    if (tickProperty)
                     {
                         SetTickForward(5, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, tick));
                     }
-                    else if (second)
+                    else if (tickShort)
                     {
                         SetTickForward(5, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, tick));
                     }
@@ -1202,11 +1202,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (reset != null)
                 {
-                    if (property)
+                    if (resetProperty)
                     {
                         SetResetForward(5, (ResetForwardProperty)System.Delegate.CreateDelegate(typeof(ResetForwardProperty), target, reset));
                     }
-                    else if (third)
+                    else if (resetShort)
                     {
                         SetResetForward(5, (ResetForwardShort)System.Delegate.CreateDelegate(typeof(ResetForwardShort), target, reset));
                     }
@@ -1215,11 +1215,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                         SetResetForward(5, (ResetForward)System.Delegate.CreateDelegate(typeof(ResetForward), target, reset));
                     }
                 }
-            first = false;
-            second = false;
-            third = false;
-            fourth = false;
-            property = false;
+            initShort = false;
+            tickShort = false;
+            resetShort = false;
+            tickProperty = false;
+            resetProperty = false;
 
                 init = type.GetMethod("InitWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object) }, null);
                 if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
@@ -1231,37 +1231,37 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 {
                     init = type.GetMethod("InitWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
-                    first = init != null;
+                    initShort = init != null;
                 }
                 if (tick == null)
                 {
                     tick = type.GetMethod("TickWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (tick == null || tick.ReturnType != typeof(BehaveResult)) { tick = null; }
-                    second = tick != null;
+                    tickShort = tick != null;
                 }
                 if (reset == null)
                 {
                     reset = type.GetMethod("ResetWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (reset == null || reset.ReturnType != typeof(void)) { reset = null; }
-                    third = reset != null;
+                    resetShort = reset != null;
                 }
-                prop = type.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
-                if (prop != null)
+                property = type.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
+                if (property != null)
                 {
                     if (tick == null)
                     {
-                        tick = prop.GetGetMethod();
-                        fourth = true;
+                        tick = property.GetGetMethod();
+                        tickProperty = true;
                     }
                     if (reset == null)
                     {
-                        reset = prop.GetSetMethod();
-                        property = true;
+                        reset = property.GetSetMethod();
+                        resetProperty = true;
                     }
                 }
                 if (init != null)
                 {
-                    if (first)
+                    if (initShort)
                     {
                         SetInitForward(11, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, init));
                     }
@@ -1272,11 +1272,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (tick != null)
                 {
-                    if (fourth)
+                    if (tickProperty)
                     {
                         SetTickForward(11, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, tick));
                     }
-                    else if (second)
+                    else if (tickShort)
                     {
                         SetTickForward(11, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, tick));
                     }
@@ -1287,11 +1287,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (reset != null)
                 {
-                    if (property)
+                    if (resetProperty)
                     {
                         SetResetForward(11, (ResetForwardProperty)System.Delegate.CreateDelegate(typeof(ResetForwardProperty), target, reset));
                     }
-                    else if (third)
+                    else if (resetShort)
                     {
                         SetResetForward(11, (ResetForwardShort)System.Delegate.CreateDelegate(typeof(ResetForwardShort), target, reset));
                     }
@@ -1300,11 +1300,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                         SetResetForward(11, (ResetForward)System.Delegate.CreateDelegate(typeof(ResetForward), target, reset));
                     }
                 }
-            first = false;
-            second = false;
-            third = false;
-            fourth = false;
-            property = false;
+            initShort = false;
+            tickShort = false;
+            resetShort = false;
+            tickProperty = false;
+            resetProperty = false;
 
                 init = type.GetMethod("InitDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object) }, null);
                 if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
@@ -1316,37 +1316,37 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 {
                     init = type.GetMethod("InitDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (init == null || init.ReturnType != typeof(BehaveResult)) { init = null; }
-                    first = init != null;
+                    initShort = init != null;
                 }
                 if (tick == null)
                 {
                     tick = type.GetMethod("TickDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (tick == null || tick.ReturnType != typeof(BehaveResult)) { tick = null; }
-                    second = tick != null;
+                    tickShort = tick != null;
                 }
                 if (reset == null)
                 {
                     reset = type.GetMethod("ResetDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new [] { typeof(Tree) }, null);
                     if (reset == null || reset.ReturnType != typeof(void)) { reset = null; }
-                    third = reset != null;
+                    resetShort = reset != null;
                 }
-                prop = type.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
-                if (prop != null)
+                property = type.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[]{}, null);
+                if (property != null)
                 {
                     if (tick == null)
                     {
-                        tick = prop.GetGetMethod();
-                        fourth = true;
+                        tick = property.GetGetMethod();
+                        tickProperty = true;
                     }
                     if (reset == null)
                     {
-                        reset = prop.GetSetMethod();
-                        property = true;
+                        reset = property.GetSetMethod();
+                        resetProperty = true;
                     }
                 }
                 if (init != null)
                 {
-                    if (first)
+                    if (initShort)
                     {
                         SetInitForward(14, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, init));
                     }
@@ -1357,11 +1357,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (tick != null)
                 {
-                    if (fourth)
+                    if (tickProperty)
                     {
                         SetTickForward(14, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, tick));
                     }
-                    else if (second)
+                    else if (tickShort)
                     {
                         SetTickForward(14, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, tick));
                     }
@@ -1372,11 +1372,11 @@ public class BTBehaviourLibraryWaterC0T10 : Tree
                 }
                 if (reset != null)
                 {
-                    if (property)
+                    if (resetProperty)
                     {
                         SetResetForward(14, (ResetForwardProperty)System.Delegate.CreateDelegate(typeof(ResetForwardProperty), target, reset));
                     }
-                    else if (third)
+                    else if (resetShort)
                     {
                         SetResetForward(14, (ResetForwardShort)System.Delegate.CreateDelegate(typeof(ResetForwardShort), target, reset));
                     }
