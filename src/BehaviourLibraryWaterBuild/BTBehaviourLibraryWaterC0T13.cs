@@ -297,23 +297,23 @@ public partial class BLBehaviourLibraryWater
 			MethodInfo ai = targetType.GetMethod("InitStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ai != null && ai.ReturnType != typeof(BehaveResult))
 				ai = null;
-			bool fullInitInvoke = false;
+			bool initShort = false;
 			// ^ATF
 			MethodInfo at = targetType.GetMethod("TickStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (at != null && at.ReturnType != typeof(BehaveResult))
 				at = null;
-			bool fullTickInvoke = false;
-			// ^ARS
+			bool tickShort = false;
+			// ^ARF
 			MethodInfo ar = targetType.GetMethod("ResetStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ar != null && ar.ReturnType != typeof(void))
 				ar = null;
-			bool fullResetInvoke = false;
+			bool resetShort = false;
 			
 			if (ai == null) {
 				ai = targetType.GetMethod("InitStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ai != null && ai.ReturnType != typeof(BehaveResult))
 					ai = null;
-				fullInitInvoke = ai != null;
+				initShort = ai != null;
 			}
 				
 			
@@ -321,34 +321,34 @@ public partial class BLBehaviourLibraryWater
 				at = targetType.GetMethod("TickStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (at != null && at.ReturnType != typeof(BehaveResult))
 					at = null;
-				fullTickInvoke = at != null;
+				tickShort = at != null;
 			}
 			
 			if (ar == null) {
 				ar = targetType.GetMethod("ResetStopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ar != null && ar.ReturnType != typeof(void))
 					ar = null;
-				fullResetInvoke = ar != null;
+				resetShort = ar != null;
 			}
 			
-			PropertyInfo ppt;
-			ppt = targetType.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
+			PropertyInfo property;
+			property = targetType.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			bool isAtfProperty = false, isArfProperty = false;
-			if (ppt != null) {
+			if (property != null) {
 				if (at == null) {
-					at = ppt.GetGetMethod();
+					at = property.GetGetMethod();
 					isAtfProperty = true;
 				}
 				
 				if (ar == null) {
-					ar = ppt.GetSetMethod();
+					ar = property.GetSetMethod();
 					isArfProperty = true;
 				}
 			}
 			
 
 			if (ai != null) {
-				if (fullInitInvoke)
+				if (initShort)
 					SetInitForward((Int32) ActionTypes.Stop, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
 				else
 					SetInitForward((Int32) ActionTypes.Stop, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
@@ -356,7 +356,7 @@ public partial class BLBehaviourLibraryWater
 			if (at != null) {
 				if (isAtfProperty)
 					SetTickForward((Int32) ActionTypes.Stop, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
-				else if (fullTickInvoke)
+				else if (tickShort)
 					SetTickForward((Int32) ActionTypes.Stop, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
 				else
 					SetTickForward((Int32) ActionTypes.Stop, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
@@ -364,7 +364,7 @@ public partial class BLBehaviourLibraryWater
 			if (ar != null) {
 				if (isArfProperty)
 					SetResetForward((Int32) ActionTypes.Stop, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
-				else if (fullResetInvoke)
+				else if (resetShort)
 					SetResetForward((Int32) ActionTypes.Stop, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
 				else
 					SetResetForward((Int32) ActionTypes.Stop, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
@@ -374,23 +374,23 @@ public partial class BLBehaviourLibraryWater
 			ai = targetType.GetMethod("InitWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ai != null && ai.ReturnType != typeof(BehaveResult))
 				ai = null;
-			fullInitInvoke = false;
+			initShort = false;
 			// ^ATF
 			at = targetType.GetMethod("TickWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (at != null && at.ReturnType != typeof(BehaveResult))
 				at = null;
-			fullTickInvoke = false;
-			// ^ARS
+			tickShort = false;
+			// ^ARF
 			ar = targetType.GetMethod("ResetWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ar != null && ar.ReturnType != typeof(void))
 				ar = null;
-			fullResetInvoke = false;
+			resetShort = false;
 			
 			if (ai == null) {
 				ai = targetType.GetMethod("InitWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ai != null && ai.ReturnType != typeof(BehaveResult))
 					ai = null;
-				fullInitInvoke = ai != null;
+				initShort = ai != null;
 			}
 				
 			
@@ -398,33 +398,33 @@ public partial class BLBehaviourLibraryWater
 				at = targetType.GetMethod("TickWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (at != null && at.ReturnType != typeof(BehaveResult))
 					at = null;
-				fullTickInvoke = at != null;
+				tickShort = at != null;
 			}
 			
 			if (ar == null) {
 				ar = targetType.GetMethod("ResetWaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ar != null && ar.ReturnType != typeof(void))
 					ar = null;
-				fullResetInvoke = ar != null;
+				resetShort = ar != null;
 			}
 			
-			ppt = targetType.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
+			property = targetType.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			isAtfProperty = false; isArfProperty = false;
-			if (ppt != null) {
+			if (property != null) {
 				if (at == null) {
-					at = ppt.GetGetMethod();
+					at = property.GetGetMethod();
 					isAtfProperty = true;
 				}
 				
 				if (ar == null) {
-					ar = ppt.GetSetMethod();
+					ar = property.GetSetMethod();
 					isArfProperty = true;
 				}
 			}
 			
 
 			if (ai != null) {
-				if (fullInitInvoke)
+				if (initShort)
 					SetInitForward((Int32) ActionTypes.Wait, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
 				else
 					SetInitForward((Int32) ActionTypes.Wait, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
@@ -432,7 +432,7 @@ public partial class BLBehaviourLibraryWater
 			if (at != null) {
 				if (isAtfProperty)
 					SetTickForward((Int32) ActionTypes.Wait, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
-				else if (fullTickInvoke)
+				else if (tickShort)
 					SetTickForward((Int32) ActionTypes.Wait, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
 				else
 					SetTickForward((Int32) ActionTypes.Wait, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
@@ -440,7 +440,7 @@ public partial class BLBehaviourLibraryWater
 			if (ar != null) {
 				if (isArfProperty)
 					SetResetForward((Int32) ActionTypes.Wait, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
-				else if (fullResetInvoke)
+				else if (resetShort)
 					SetResetForward((Int32) ActionTypes.Wait, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
 				else
 					SetResetForward((Int32) ActionTypes.Wait, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
@@ -450,23 +450,23 @@ public partial class BLBehaviourLibraryWater
 			ai = targetType.GetMethod("InitWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ai != null && ai.ReturnType != typeof(BehaveResult))
 				ai = null;
-			fullInitInvoke = false;
+			initShort = false;
 			// ^ATF
 			at = targetType.GetMethod("TickWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (at != null && at.ReturnType != typeof(BehaveResult))
 				at = null;
-			fullTickInvoke = false;
-			// ^ARS
+			tickShort = false;
+			// ^ARF
 			ar = targetType.GetMethod("ResetWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ar != null && ar.ReturnType != typeof(void))
 				ar = null;
-			fullResetInvoke = false;
+			resetShort = false;
 			
 			if (ai == null) {
 				ai = targetType.GetMethod("InitWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ai != null && ai.ReturnType != typeof(BehaveResult))
 					ai = null;
-				fullInitInvoke = ai != null;
+				initShort = ai != null;
 			}
 				
 			
@@ -474,33 +474,33 @@ public partial class BLBehaviourLibraryWater
 				at = targetType.GetMethod("TickWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (at != null && at.ReturnType != typeof(BehaveResult))
 					at = null;
-				fullTickInvoke = at != null;
+				tickShort = at != null;
 			}
 			
 			if (ar == null) {
 				ar = targetType.GetMethod("ResetWalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ar != null && ar.ReturnType != typeof(void))
 					ar = null;
-				fullResetInvoke = ar != null;
+				resetShort = ar != null;
 			}
 			
-			ppt = targetType.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
+			property = targetType.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			isAtfProperty = false; isArfProperty = false;
-			if (ppt != null) {
+			if (property != null) {
 				if (at == null) {
-					at = ppt.GetGetMethod();
+					at = property.GetGetMethod();
 					isAtfProperty = true;
 				}
 				
 				if (ar == null) {
-					ar = ppt.GetSetMethod();
+					ar = property.GetSetMethod();
 					isArfProperty = true;
 				}
 			}
 			
 
 			if (ai != null) {
-				if (fullInitInvoke)
+				if (initShort)
 					SetInitForward((Int32) ActionTypes.WalkRandomDir, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
 				else
 					SetInitForward((Int32) ActionTypes.WalkRandomDir, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
@@ -508,7 +508,7 @@ public partial class BLBehaviourLibraryWater
 			if (at != null) {
 				if (isAtfProperty)
 					SetTickForward((Int32) ActionTypes.WalkRandomDir, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
-				else if (fullTickInvoke)
+				else if (tickShort)
 					SetTickForward((Int32) ActionTypes.WalkRandomDir, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
 				else
 					SetTickForward((Int32) ActionTypes.WalkRandomDir, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
@@ -516,7 +516,7 @@ public partial class BLBehaviourLibraryWater
 			if (ar != null) {
 				if (isArfProperty)
 					SetResetForward((Int32) ActionTypes.WalkRandomDir, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
-				else if (fullResetInvoke)
+				else if (resetShort)
 					SetResetForward((Int32) ActionTypes.WalkRandomDir, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
 				else
 					SetResetForward((Int32) ActionTypes.WalkRandomDir, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
@@ -526,23 +526,23 @@ public partial class BLBehaviourLibraryWater
 			ai = targetType.GetMethod("InitDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ai != null && ai.ReturnType != typeof(BehaveResult))
 				ai = null;
-			fullInitInvoke = false;
+			initShort = false;
 			// ^ATF
 			at = targetType.GetMethod("TickDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (at != null && at.ReturnType != typeof(BehaveResult))
 				at = null;
-			fullTickInvoke = false;
-			// ^ARS
+			tickShort = false;
+			// ^ARF
 			ar = targetType.GetMethod("ResetDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)}, null);
 			if (ar != null && ar.ReturnType != typeof(void))
 				ar = null;
-			fullResetInvoke = false;
+			resetShort = false;
 			
 			if (ai == null) {
 				ai = targetType.GetMethod("InitDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ai != null && ai.ReturnType != typeof(BehaveResult))
 					ai = null;
-				fullInitInvoke = ai != null;
+				initShort = ai != null;
 			}
 				
 			
@@ -550,33 +550,33 @@ public partial class BLBehaviourLibraryWater
 				at = targetType.GetMethod("TickDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (at != null && at.ReturnType != typeof(BehaveResult))
 					at = null;
-				fullTickInvoke = at != null;
+				tickShort = at != null;
 			}
 			
 			if (ar == null) {
 				ar = targetType.GetMethod("ResetDurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, new Type[] {typeof(Tree)}, null);
 				if (ar != null && ar.ReturnType != typeof(void))
 					ar = null;
-				fullResetInvoke = ar != null;
+				resetShort = ar != null;
 			}
 			
-			ppt = targetType.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
+			property = targetType.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), System.Type.EmptyTypes, null);
 			isAtfProperty = false; isArfProperty = false;
-			if (ppt != null) {
+			if (property != null) {
 				if (at == null) {
-					at = ppt.GetGetMethod();
+					at = property.GetGetMethod();
 					isAtfProperty = true;
 				}
 				
 				if (ar == null) {
-					ar = ppt.GetSetMethod();
+					ar = property.GetSetMethod();
 					isArfProperty = true;
 				}
 			}
 			
 
 			if (ai != null) {
-				if (fullInitInvoke)
+				if (initShort)
 					SetInitForward((Int32) DecoratorTypes.Duration, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, ai));
 				else
 					SetInitForward((Int32) DecoratorTypes.Duration, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, ai));
@@ -584,7 +584,7 @@ public partial class BLBehaviourLibraryWater
 			if (at != null) {
 				if (isAtfProperty)
 					SetTickForward((Int32) DecoratorTypes.Duration, (TickForwardProperty)Delegate.CreateDelegate(typeof(TickForwardProperty), target, at));
-				else if (fullTickInvoke)
+				else if (tickShort)
 					SetTickForward((Int32) DecoratorTypes.Duration, (TickForwardShort)Delegate.CreateDelegate(typeof(TickForwardShort), target, at));
 				else
 					SetTickForward((Int32) DecoratorTypes.Duration, (TickForward)Delegate.CreateDelegate(typeof(TickForward), target, at));
@@ -592,7 +592,7 @@ public partial class BLBehaviourLibraryWater
 			if (ar != null) {
 				if (isArfProperty)
 					SetResetForward((Int32) DecoratorTypes.Duration, (ResetForwardProperty)Delegate.CreateDelegate(typeof(ResetForwardProperty), target, ar));
-				else if (fullResetInvoke)
+				else if (resetShort)
 					SetResetForward((Int32) DecoratorTypes.Duration, (ResetForwardShort)Delegate.CreateDelegate(typeof(ResetForwardShort), target, ar));
 				else
 					SetResetForward((Int32) DecoratorTypes.Duration, (ResetForward)Delegate.CreateDelegate(typeof(ResetForward), target, ar));
@@ -670,10 +670,10 @@ public partial class BLBehaviourLibraryWater
 			activeContext = (ContextType) sender.ActiveContext;
 			lastTickTime = Resources.Time;
 			
-			BehaveResult br = Tick5(agent, sender, data);
-			if (br != BehaveResult.Running && sender == this)
+			BehaveResult tickResult = Tick5(agent, sender, data);
+			if (tickResult != BehaveResult.Running && sender == this)
 				Reset(agent, sender, data);
-			return br;
+			return tickResult;
 		}
 							
 		/// <summary>
@@ -720,21 +720,21 @@ public partial class BLBehaviourLibraryWater
 			        }
 			        
 			        if (ATFStop != null) {
-						BehaveResult __res__0 = ATFStop(sender, stringParameter, floatParameter, agent, data);
+						BehaveResult result = ATFStop(sender, stringParameter, floatParameter, agent, data);
 						activeID = -1; // overwrite
-						return __res__0;
+						return result;
 					}
 						
 			        if (ATFSStop != null) {
-						BehaveResult __res__1 = ATFSStop(sender);
+						BehaveResult result = ATFSStop(sender);
 						activeID = -1; // overwrite
-						return __res__1;
+						return result;
 					}
 						
 			        if (ATFPStop != null) {
-						BehaveResult __res__2 = ATFPStop();
+						BehaveResult result = ATFPStop();
 						activeID = -1; // overwrite
-						return __res__2;
+						return result;
 					}
 						
 					break;
@@ -754,21 +754,21 @@ public partial class BLBehaviourLibraryWater
 			        }
 			        
 			        if (ATFWait != null) {
-						BehaveResult __res__0 = ATFWait(sender, stringParameter, floatParameter, agent, data);
+						BehaveResult result = ATFWait(sender, stringParameter, floatParameter, agent, data);
 						activeID = -1; // overwrite
-						return __res__0;
+						return result;
 					}
 						
 			        if (ATFSWait != null) {
-						BehaveResult __res__1 = ATFSWait(sender);
+						BehaveResult result = ATFSWait(sender);
 						activeID = -1; // overwrite
-						return __res__1;
+						return result;
 					}
 						
 			        if (ATFPWait != null) {
-						BehaveResult __res__2 = ATFPWait();
+						BehaveResult result = ATFPWait();
 						activeID = -1; // overwrite
-						return __res__2;
+						return result;
 					}
 						
 					break;
@@ -788,21 +788,21 @@ public partial class BLBehaviourLibraryWater
 			        }
 			        
 			        if (ATFWalkRandomDir != null) {
-						BehaveResult __res__0 = ATFWalkRandomDir(sender, stringParameter, floatParameter, agent, data);
+						BehaveResult result = ATFWalkRandomDir(sender, stringParameter, floatParameter, agent, data);
 						activeID = -1; // overwrite
-						return __res__0;
+						return result;
 					}
 						
 			        if (ATFSWalkRandomDir != null) {
-						BehaveResult __res__1 = ATFSWalkRandomDir(sender);
+						BehaveResult result = ATFSWalkRandomDir(sender);
 						activeID = -1; // overwrite
-						return __res__1;
+						return result;
 					}
 						
 			        if (ATFPWalkRandomDir != null) {
-						BehaveResult __res__2 = ATFPWalkRandomDir();
+						BehaveResult result = ATFPWalkRandomDir();
 						activeID = -1; // overwrite
-						return __res__2;
+						return result;
 					}
 						
 					break;
@@ -822,21 +822,21 @@ public partial class BLBehaviourLibraryWater
 			        }
 			        
 			        if (DTFDuration != null) {
-						BehaveResult __res__0 = DTFDuration(sender, stringParameter, floatParameter, agent, data);
+						BehaveResult result = DTFDuration(sender, stringParameter, floatParameter, agent, data);
 						activeID = -1; // overwrite
-						return __res__0;
+						return result;
 					}
 						
 			        if (DTFSDuration != null) {
-						BehaveResult __res__1 = DTFSDuration(sender);
+						BehaveResult result = DTFSDuration(sender);
 						activeID = -1; // overwrite
-						return __res__1;
+						return result;
 					}
 						
 			        if (DTFPDuration != null) {
-						BehaveResult __res__2 = DTFPDuration();
+						BehaveResult result = DTFPDuration();
 						activeID = -1; // overwrite
-						return __res__2;
+						return result;
 					}
 						
 					break;
@@ -1362,9 +1362,9 @@ public partial class BLBehaviourLibraryWater
 			rst0 = true;
 
 
-		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) DecoratorTypes.Duration, init0, sender, String.Empty, 3F, data);
+		    BehaveResult decoratorResult = sender.TickAgent(agent, (Int32) DecoratorTypes.Duration, init0, sender, String.Empty, 3F, data);
 			sender.LastTickedDecorator = (Int32) DecoratorTypes.Duration;
-			switch (__r_0__) {
+			switch (decoratorResult) {
 				case BehaveResult.Success:
 					switch (Tick1(agent, sender, data)) {
 						case BehaveResult.Success:
@@ -1416,15 +1416,15 @@ public partial class BLBehaviourLibraryWater
 			rst1 = true;
 
 
-		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) ActionTypes.WalkRandomDir, init1, sender, String.Empty, 1F, data);
+		    BehaveResult result = sender.TickAgent(agent, (Int32) ActionTypes.WalkRandomDir, init1, sender, String.Empty, 1F, data);
 			sender.LastTickedAction = (Int32) ActionTypes.WalkRandomDir;
-			init1 = __r_0__ != BehaveResult.Running;
-			if (__r_0__ == BehaveResult.Success) {
+			init1 = result != BehaveResult.Running;
+			if (result == BehaveResult.Success) {
 				Reset1(agent, sender, data);
 				return BehaveResult.Success;
 			} 
 					
-			if (__r_0__ == BehaveResult.Failure) {
+			if (result == BehaveResult.Failure) {
 				Reset1(agent, sender, data);
 				return BehaveResult.Failure;
 			}
@@ -1458,19 +1458,19 @@ public partial class BLBehaviourLibraryWater
 			rst2 = true;
 
 
-			BehaveResult __r__ = BehaveResult.Failure;
+			BehaveResult childResult = BehaveResult.Failure;
 			switch (idx2) {
 				case 0:
-					__r__ = Tick3(agent, sender, data);
+					childResult = Tick3(agent, sender, data);
 					break;					
 				case 1:
-					__r__ = Tick4(agent, sender, data);
+					childResult = Tick4(agent, sender, data);
 					break;					
 				default:
 					Reset2(agent, sender, data);
 					return BehaveResult.Success;
 			}				
-			switch (__r__) {
+			switch (childResult) {
 				case BehaveResult.Success:
 					idx2++;
 					if (idx2 >= 2) {
@@ -1509,15 +1509,15 @@ public partial class BLBehaviourLibraryWater
 			rst3 = true;
 
 
-		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) ActionTypes.Stop, init3, sender, String.Empty, 0F, data);
+		    BehaveResult result = sender.TickAgent(agent, (Int32) ActionTypes.Stop, init3, sender, String.Empty, 0F, data);
 			sender.LastTickedAction = (Int32) ActionTypes.Stop;
-			init3 = __r_0__ != BehaveResult.Running;
-			if (__r_0__ == BehaveResult.Success) {
+			init3 = result != BehaveResult.Running;
+			if (result == BehaveResult.Success) {
 				Reset3(agent, sender, data);
 				return BehaveResult.Success;
 			} 
 					
-			if (__r_0__ == BehaveResult.Failure) {
+			if (result == BehaveResult.Failure) {
 				Reset3(agent, sender, data);
 				return BehaveResult.Failure;
 			}
@@ -1550,15 +1550,15 @@ public partial class BLBehaviourLibraryWater
 			rst4 = true;
 
 
-		    BehaveResult __r_0__ = (BehaveResult) sender.TickAgent(agent, (Int32) ActionTypes.Wait, init4, sender, String.Empty, 2F, data);
+		    BehaveResult result = sender.TickAgent(agent, (Int32) ActionTypes.Wait, init4, sender, String.Empty, 2F, data);
 			sender.LastTickedAction = (Int32) ActionTypes.Wait;
-			init4 = __r_0__ != BehaveResult.Running;
-			if (__r_0__ == BehaveResult.Success) {
+			init4 = result != BehaveResult.Running;
+			if (result == BehaveResult.Success) {
 				Reset4(agent, sender, data);
 				return BehaveResult.Success;
 			} 
 					
-			if (__r_0__ == BehaveResult.Failure) {
+			if (result == BehaveResult.Failure) {
 				Reset4(agent, sender, data);
 				return BehaveResult.Failure;
 			}
@@ -1610,16 +1610,16 @@ public partial class BLBehaviourLibraryWater
 				}
 			}	
 
-			BehaveResult __r_0__ = BehaveResult.Failure;
+			BehaveResult childResult = BehaveResult.Failure;
 			switch (idx5) {
 				case 0:
-					__r_0__ = Tick0(agent, sender, data);
+					childResult = Tick0(agent, sender, data);
 					break;
 				case 2:
-					__r_0__ = Tick2(agent, sender, data);
+					childResult = Tick2(agent, sender, data);
 					break;
 			}				
-			switch (__r_0__) {
+			switch (childResult) {
 				case BehaveResult.Success:
 					Reset5(agent, sender, data);
 					return BehaveResult.Success;
