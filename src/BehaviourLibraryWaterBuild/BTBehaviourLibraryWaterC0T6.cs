@@ -1248,7 +1248,7 @@ public class BTBehaviourLibraryWaterC0T6 : Tree
 
 		Type targetType = target.GetType();
 		MethodInfo init, tick, reset;
-		PropertyInfo ptick;
+		PropertyInfo property;
 		bool initS = false, tickS = false, resetS = false, tickP = false, resetP = false;
 
 		// StartAnimationAction
@@ -1284,17 +1284,17 @@ public class BTBehaviourLibraryWaterC0T6 : Tree
 			resetS = (reset != null);
 		}
 
-		ptick = targetType.GetProperty("StartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
-		if (ptick != null)
+		property = targetType.GetProperty("StartAnimationAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
+		if (property != null)
 		{
 			if (tick == null)
 			{
-				tick = ptick.GetGetMethod();
+				tick = property.GetGetMethod();
 				tickP = true;
 			}
 			if (reset == null)
 			{
-				reset = ptick.GetSetMethod();
+				reset = property.GetSetMethod();
 				resetP = true;
 			}
 		}
@@ -1380,17 +1380,17 @@ public class BTBehaviourLibraryWaterC0T6 : Tree
 			resetS = (reset != null);
 		}
 
-		ptick = targetType.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
-		if (ptick != null)
+		property = targetType.GetProperty("StopAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
+		if (property != null)
 		{
 			if (tick == null)
 			{
-				tick = ptick.GetGetMethod();
+				tick = property.GetGetMethod();
 				tickP = true;
 			}
 			if (reset == null)
 			{
-				reset = ptick.GetSetMethod();
+				reset = property.GetSetMethod();
 				resetP = true;
 			}
 		}
@@ -1476,17 +1476,17 @@ public class BTBehaviourLibraryWaterC0T6 : Tree
 			resetS = (reset != null);
 		}
 
-		ptick = targetType.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
-		if (ptick != null)
+		property = targetType.GetProperty("WaitAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
+		if (property != null)
 		{
 			if (tick == null)
 			{
-				tick = ptick.GetGetMethod();
+				tick = property.GetGetMethod();
 				tickP = true;
 			}
 			if (reset == null)
 			{
-				reset = ptick.GetSetMethod();
+				reset = property.GetSetMethod();
 				resetP = true;
 			}
 		}
@@ -1572,17 +1572,17 @@ public class BTBehaviourLibraryWaterC0T6 : Tree
 			resetS = (reset != null);
 		}
 
-		ptick = targetType.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
-		if (ptick != null)
+		property = targetType.GetProperty("WalkRandomDirAction", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
+		if (property != null)
 		{
 			if (tick == null)
 			{
-				tick = ptick.GetGetMethod();
+				tick = property.GetGetMethod();
 				tickP = true;
 			}
 			if (reset == null)
 			{
-				reset = ptick.GetSetMethod();
+				reset = property.GetSetMethod();
 				resetP = true;
 			}
 		}
@@ -1668,17 +1668,17 @@ public class BTBehaviourLibraryWaterC0T6 : Tree
 			resetS = (reset != null);
 		}
 
-		ptick = targetType.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
-		if (ptick != null)
+		property = targetType.GetProperty("DurationDecorator", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
+		if (property != null)
 		{
 			if (tick == null)
 			{
-				tick = ptick.GetGetMethod();
+				tick = property.GetGetMethod();
 				tickP = true;
 			}
 			if (reset == null)
 			{
-				reset = ptick.GetSetMethod();
+				reset = property.GetSetMethod();
 				resetP = true;
 			}
 		}
