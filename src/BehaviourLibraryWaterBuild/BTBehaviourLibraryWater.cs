@@ -122,7 +122,7 @@ public abstract class BTBehaviourLibraryWater : Behave.Runtime.Tree {
         return Array.IndexOf(handledIDs, id) >= 0;
     }
 
-    private bool Register(string kind, int id)
+    private bool CanRegister(string kind, int id)
     {
         if (Handles(id)) { return true; }
         Resources.LogError("Unable to register " + kind + " forward for ID " + id + " - IsAction: " + BLBehaviourLibraryWater.IsAction(id) + ", IsDecorator: " + BLBehaviourLibraryWater.IsDecorator(id) + ".");
@@ -209,49 +209,49 @@ public abstract class BTBehaviourLibraryWater : Behave.Runtime.Tree {
 
     public override void SetInitForward(int id, TickForward init)
     {
-        if (!Register("init", id)) { return; }
+        if (!CanRegister("init", id)) { return; }
         AIF[id] = init; if (init != null) AIFS[id] = null;
     }
 
     public override void SetTickForward(int id, TickForward tick)
     {
-        if (!Register("tick", id)) { return; }
+        if (!CanRegister("tick", id)) { return; }
         ATF[id] = tick; if (tick != null) ATFS[id] = null; if (tick != null) ATFP[id] = null;
     }
 
     public override void SetResetForward(int id, ResetForward reset)
     {
-        if (!Register("reset", id)) { return; }
+        if (!CanRegister("reset", id)) { return; }
         ARF[id] = reset; if (reset != null) ARFS[id] = null; if (reset != null) ARFP[id] = null;
     }
 
     public override void SetInitForward(int id, TickForwardShort init)
     {
-        if (!Register("init", id)) { return; }
+        if (!CanRegister("init", id)) { return; }
         AIFS[id] = init; if (init != null) AIF[id] = null;
     }
 
     public override void SetTickForward(int id, TickForwardShort tick)
     {
-        if (!Register("tick", id)) { return; }
+        if (!CanRegister("tick", id)) { return; }
         ATFS[id] = tick; if (tick != null) ATF[id] = null; if (tick != null) ATFP[id] = null;
     }
 
     public override void SetResetForward(int id, ResetForwardShort reset)
     {
-        if (!Register("reset", id)) { return; }
+        if (!CanRegister("reset", id)) { return; }
         ARFS[id] = reset; if (reset != null) ARF[id] = null; if (reset != null) ARFP[id] = null;
     }
 
     public override void SetTickForward(int id, TickForwardProperty tick)
     {
-        if (!Register("tick", id)) { return; }
+        if (!CanRegister("tick", id)) { return; }
         ATFP[id] = tick; if (tick != null) ATF[id] = null; if (tick != null) ATFS[id] = null;
     }
 
     public override void SetResetForward(int id, ResetForwardProperty reset)
     {
-        if (!Register("reset", id)) { return; }
+        if (!CanRegister("reset", id)) { return; }
         ARFP[id] = reset; if (reset != null) ARF[id] = null; if (reset != null) ARFS[id] = null;
     }
 
