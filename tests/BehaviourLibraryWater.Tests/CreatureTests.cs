@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Behave.Runtime;
 using Xunit;
 using TreeType = BLBehaviourLibraryWater.TreeType;
+using PriorityType = BLBehaviourLibraryWater.PriorityType;
 
 public class CreatureTests
 {
@@ -20,12 +21,12 @@ public class CreatureTests
         return actions;
     }
 
-    // Picks SharkWander's first branch, then its Dance branch (priority 4) over Idle (3).
+    // Picks SharkWander's first branch, then its Dance branch over Idle.
     private class DancingAgent : TestAgent
     {
         public override int SelectTopPriority(Tree sender, params int[] IDs)
         {
-            return IDs[0] == 3 ? 4 : IDs[0];
+            return IDs[0] == (int)PriorityType.Idle ? (int)PriorityType.Dance : IDs[0];
         }
     }
 

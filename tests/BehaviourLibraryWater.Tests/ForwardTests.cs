@@ -3,6 +3,7 @@ using System.IO;
 using Behave.Runtime;
 using Xunit;
 using TreeType = BLBehaviourLibraryWater.TreeType;
+using ActionType = BLBehaviourLibraryWater.ActionType;
 
 public class ForwardTests
 {
@@ -50,7 +51,7 @@ public class ForwardTests
         Assert.Equal(new[] { "Stop", "StartAnimation Turn Right 0", "Wait", "reset Wait Success", "StartAnimation Stop Turning Right 0", "Wait", "reset Wait Success" }, agent.Seen);
 
         int byHand = 0;
-        shark.SetTickForward(3, (TickForwardProperty)(() => { byHand++; return BehaveResult.Success; }));
+        shark.SetTickForward((int)ActionType.Stop, (TickForwardProperty)(() => { byHand++; return BehaveResult.Success; }));
         agent.Seen.Clear();
         agent.Play(shark, 1, out actions);
         Assert.Equal(1, byHand);

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using Behave.Runtime;
 using Xunit;
 using TreeType = BLBehaviourLibraryWater.TreeType;
+using ActionType = BLBehaviourLibraryWater.ActionType;
+using DecoratorType = BLBehaviourLibraryWater.DecoratorType;
 
 public class RuleTests
 {
@@ -14,12 +16,12 @@ public class RuleTests
         Assert.Equal(BehaveResult.Running, agent.Play(duck, 5, out actions));
         Assert.Equal(new[] { "StartAnimation", "WalkRandomDir", "StartAnimation", "WalkRandomDir", "StartAnimation" }, actions);
 
-        agent.Answers[16] = BehaveResult.Failure;
+        agent.Answers[(int)DecoratorType.WhilePlayerNotInRange] = BehaveResult.Failure;
         Assert.Equal(BehaveResult.Success, agent.Play(duck, 2, out actions));
         Assert.Empty(actions);
 
-        agent.Answers[16] = BehaveResult.Success;
-        agent.Answers[1] = BehaveResult.Failure;
+        agent.Answers[(int)DecoratorType.WhilePlayerNotInRange] = BehaveResult.Success;
+        agent.Answers[(int)ActionType.StartAnimation] = BehaveResult.Failure;
         Assert.Equal(BehaveResult.Failure, agent.Play(duck, 1, out actions));
         Assert.Equal(new[] { "StartAnimation" }, actions);
     }
@@ -28,7 +30,7 @@ public class RuleTests
     public void SequenceStopsAtAFailingChildAndARootStartsAgainFromItsFirstNode()
     {
         TestAgent agent = new TestAgent();
-        agent.Answers[6] = BehaveResult.Failure;
+        agent.Answers[(int)ActionType.DieEffect] = BehaveResult.Failure;
         Tree death = BLBehaviourLibraryWater.InstantiateTree(TreeType.WATER_SharkDeath, agent);
         List<string> actions;
         Assert.Equal(BehaveResult.Failure, agent.Play(death, 2, out actions));
@@ -68,13 +70,13 @@ public class RuleTests
         List<string> actions;
         agent.Play(death, 6, out actions);
         Assert.Equal(new[] { "5 True", "5 False" }, agent.Seen);
-        Assert.Equal(5, death.LastTickedAction);
+        Assert.Equal((int)ActionType.Wait, death.LastTickedAction);
         Assert.Equal(-1, death.ActiveID);
 
         Tree shark = BLBehaviourLibraryWater.InstantiateTree(TreeType.WATER_SharkBehaviour, agent);
         agent.Play(shark, 1, out actions);
-        Assert.Equal(16, shark.LastTickedDecorator);
-        Assert.Equal(5, shark.LastTickedAction);
+        Assert.Equal((int)DecoratorType.WhilePlayerNotInRange, shark.LastTickedDecorator);
+        Assert.Equal((int)ActionType.Wait, shark.LastTickedAction);
     }
 
     [Fact]
@@ -85,7 +87,7 @@ public class RuleTests
             TestAgent agent = new TestAgent();
             Tree tree = BLBehaviourLibraryWater.InstantiateTree(root, agent);
             List<Tree> senders = new List<Tree>();
-            tree.SetTickForward(1, (TickForwardShort)(sender => { senders.Add(sender); return BehaveResult.Success; }));
+            tree.SetTickForward((int)ActionType.StartAnimation, (TickForwardShort)(sender => { senders.Add(sender); return BehaveResult.Success; }));
             List<string> actions;
             agent.Play(tree, 2, out actions);
             Assert.NotEmpty(senders);
