@@ -1593,8 +1593,7 @@ public partial class BLBehaviourLibraryWater
 
 
 			if (init5) {
-				int priority = agent.SelectTopPriority(sender, 0, 1);
-				switch ((PriorityTypes) priority) {
+				switch ((PriorityTypes) agent.SelectTopPriority(sender, 0, 1)) {
 					case PriorityTypes.PriorityOutput1:
 						idx5 = 0;
 						break;

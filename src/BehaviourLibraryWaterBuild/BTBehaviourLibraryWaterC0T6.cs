@@ -2103,7 +2103,7 @@ public class BTBehaviourLibraryWaterC0T6 : Tree
 		rst7 = true;
 		if (init7)
 		{
-			switch ((int) agent.SelectTopPriority(sender, 0, 1))
+			switch (agent.SelectTopPriority(sender, 0, 1))
 			{
 				case (int) BLBehaviourLibraryWater.PriorityType.PriorityOutput1:
 					idx7 = 0;
